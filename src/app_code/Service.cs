@@ -118,8 +118,8 @@ public class WService : System.Web.Services.WebService
                 values = contextKey.Split('|');
                 if (values.Length == 2)
                 {
-                    officeCode = Helper.GetCode(values[0].ToString());
-                    employeeCode = values[1].ToString();
+                    officeCode = Helper.GetCode(values[0]);
+                    employeeCode = values[1];
                 }
             }
             
